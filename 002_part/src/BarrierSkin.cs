@@ -1,0 +1,6 @@
+public enum BarrierSkin
+{
+    Normal,
+    Stripes,
+    Blue
+}
