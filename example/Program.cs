@@ -4,6 +4,7 @@ Scenes.Countdown(3, new GameObject("engelMenu"));
 
 new GameObject("controls") { tag = "kontrol" };
 GameObject car = new GameObject("car");
+car.AddComponent<Reklam>();
 car.AddComponent<Parkedildi>().parkedildi = new GameObject("parkedildi");
 for (int corner = 1; corner <= 4 && Time.timeScale > 0; corner++)
 {
@@ -22,6 +23,7 @@ public static class Scenes
     {
         GameObject canvas = new GameObject("controls") { tag = "kontrol" };
         GameObject timer = new GameObject("timer");
+        timer.AddComponent<Reklam>();
         TimeInSio countdown = timer.AddComponent<TimeInSio>();
         countdown.sure = sure;
         countdown.engelMenu = engelMenu;
