@@ -33,4 +33,30 @@ public class Tests
         Assert.Equal(logged, withMenu ? printed[2..] : printed[2..].Distinct());
         Assert.Equal(30, GUI.skin.label.fontSize);
     }
+
+    [Theory]
+    [InlineData(false, "ad asked for: True\nreklam açıldı\nsuccess(Clone) shown\n")]
+    [InlineData(true, "")]
+    public void CarParksInsideAllFourCorners(bool slipsOut, string shown)
+    {
+        Time.timeScale = 1;
+        GameObject canvas = new GameObject("canvas") { tag = "kontrol" };
+        GameObject car = new GameObject("car");
+        car.AddComponent<Reklam>();
+        car.AddComponent<Parkedildi>().parkedildi = new GameObject("success");
+        Collider corner = null;
+        for (int tag = 1; tag <= 4; tag++)
+        {
+            corner = new GameObject("corner") { tag = tag.ToString() }.AddComponent<Collider>();
+            car.SendMessage("OnTriggerEnter", corner);
+        }
+        if (slipsOut)
+        {
+            car.SendMessage("OnTriggerExit", corner);
+        }
+        car.SendMessage("FixedUpdate");
+        Assert.Equal(shown, output.ToString());
+        Assert.Equal(slipsOut ? 1 : 0, Time.timeScale);
+        Assert.Equal(slipsOut, canvas.activeSelf);
+    }
 }

@@ -35,6 +35,14 @@ public class Parkedildi : MonoBehaviour
         {
             parkAc[1] = true;
         }
+        if (col.gameObject.tag == "3")
+        {
+            parkAc[2] = true;
+        }
+        if (col.gameObject.tag == "4")
+        {
+            parkAc[3] = true;
+        }
       
             }
 
@@ -48,6 +56,14 @@ public class Parkedildi : MonoBehaviour
         if (col.gameObject.tag == "2")
         {
             parkAc[1] = false;
+        }
+        if (col.gameObject.tag == "3")
+        {
+            parkAc[2] = false;
+        }
+        if (col.gameObject.tag == "4")
+        {
+            parkAc[3] = false;
         }
 
             }
