@@ -30,17 +30,15 @@ public class TimeInSio : MonoBehaviour
     private void OnGUI()
     {
         // Integer math: a 1080x1920 screen gives 1080*54/1920 = 30.
-        int a= (Screen.width) * (Screen.width / 20) / Screen.height;
-        GUIStyle style = GUI.skin.label;
-        int Biktuileoynafonu = a;
-        GUI.skin.button.fontSize = Biktuileoynafonu;
-        GUI.skin.box.fontSize = Biktuileoynafonu;
-        style.fontSize=Biktuileoynafonu;
+        int fontSize = Screen.width * (Screen.width / 20) / Screen.height;
+        GUI.skin.button.fontSize = fontSize;
+        GUI.skin.box.fontSize = fontSize;
+        GUI.skin.label.fontSize = fontSize;
                
          if (sure > 0)
         {           
            
-            GUI.Label(new Rect(5, a/2+20, a * 2, a+20), sure.ToString());
+            GUI.Label(new Rect(5, fontSize/2+20, fontSize * 2, fontSize+20), sure.ToString());
         }
          else
         {
