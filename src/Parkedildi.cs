@@ -20,7 +20,7 @@ public class Parkedildi : MonoBehaviour
             gameObject.SendMessage("ReklamAc", true);
             Debug.Log("reklam açıldı");
             
-            Instantiate(parkedildi, new Vector3(0, 0, 0), Quaternion.identity);
+            Instantiate(parkedildi, Vector3.zero, Quaternion.identity);
         }
     }
 

@@ -57,7 +57,7 @@ public class TimeInSio : MonoBehaviour
             gameObject.SendMessage("ReklamAc", true);
             Canvas.SetActive(false);
             Debug.Log("süre reklam açıldı");
-            Instantiate(engelMenu, new Vector3(0, 0, 0), Quaternion.identity);
+            Instantiate(engelMenu, Vector3.zero, Quaternion.identity);
             birKez = false;
         }
         else if (engelMenu == null) { Debug.Log("Engel menü değeri boş"); }

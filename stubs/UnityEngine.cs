@@ -79,7 +79,10 @@ namespace UnityEngine
 
     public class Material : Object { }
 
-    public record struct Vector3(float x, float y, float z);
+    public struct Vector3
+    {
+        public static Vector3 zero;
+    }
 
     public struct Quaternion
     {
